@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// The sniper rifle; currentammo is its loaded rounds.
+/// </summary>
+public class sniper : MonoBehaviour
+{
+    public int currentammo;
+}
