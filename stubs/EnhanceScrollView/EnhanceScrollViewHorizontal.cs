@@ -22,11 +22,17 @@ public class EnhanceScrollViewHorizontal : MonoBehaviour
 
     public void SetCenterItem(EnhanceItemHorizontal centerItem)
     {
+        // Farthest first, so the centre item is the last to take its depth.
         int center = System.Array.IndexOf(items, centerItem);
-        for (int i = 0; i < items.Length; i++)
+        for (int distance = items.Length - 1; distance >= 0; distance--)
         {
-            float depthCurveValue = 1f - System.Math.Abs(i - center) / (float)items.Length;
-            items[i].ApplyState(depthCurveValue, depthFactor, items.Length, i == center);
+            for (int i = 0; i < items.Length; i++)
+            {
+                if (System.Math.Abs(i - center) == distance)
+                {
+                    items[i].ApplyState(1f - distance / (float)items.Length, depthFactor, items.Length, distance == 0);
+                }
+            }
         }
     }
 }
