@@ -141,6 +141,7 @@ public class DataCentre : MonoBehaviour {
     public static void Save()
     {
         PreviewLabs.PlayerPrefs.SetInt("Coins", Coins);
+        PreviewLabs.PlayerPrefs.SetInt("totalGrenades", totalGrenades);
         PreviewLabs.PlayerPrefs.SetInt("BirdHunted", BirdHunted);
         PreviewLabs.PlayerPrefs.SetBool("noAds", noAds);
 		PreviewLabs.PlayerPrefs.SetBool("isSMGPurchased",isSMGPurchased);
@@ -225,6 +226,7 @@ public class DataCentre : MonoBehaviour {
     public static void Load()
     {
         Coins=PreviewLabs.PlayerPrefs.GetInt("Coins", Coins);
+        totalGrenades = PreviewLabs.PlayerPrefs.GetInt("totalGrenades", totalGrenades);
         BirdHunted = PreviewLabs.PlayerPrefs.GetInt("BirdHunted", BirdHunted);
         noAds = PreviewLabs.PlayerPrefs.GetBool("noAds", noAds);
 		isSMGPurchased=PreviewLabs.PlayerPrefs.GetBool("isSMGPurchased", isSMGPurchased);

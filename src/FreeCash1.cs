@@ -50,7 +50,11 @@ public class FreeCash1 : MonoBehaviour
     //Button for Reward Ads
     public void WatchAdFor2000()
     {
-
+        AdManager._Instance.ShowUnityRewardedvideo(() =>
+        {
+            DataCentre.AdsIncrement2000++;
+            DataCentre.Save();
+        });
     }
     private void ResetAD()
     {

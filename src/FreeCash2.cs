@@ -44,7 +44,11 @@ public class FreeCash2 : MonoBehaviour
     //Button for Rewarded Ads
     public void WatchAdFor5000()
     {
-       
+        AdManager._Instance.ShowUnityRewardedvideo(() =>
+        {
+            DataCentre.AdsIncrement5000++;
+            DataCentre.Save();
+        });
     }
     private void ResetAD()
     {

@@ -45,7 +45,11 @@ public class FreeCash3 : MonoBehaviour
     //Button for Rewarded Ads
     public void WatchAdFor15000()
     {
-      
+        AdManager._Instance.ShowUnityRewardedvideo(() =>
+        {
+            DataCentre.AdsIncrement15000++;
+            DataCentre.Save();
+        });
     }
     private void ResetAD()
     {

@@ -42,7 +42,11 @@ public class FreeCash4 : MonoBehaviour
     //Button for Rewarded Ads
     public void WatchAdFor50000()
     {
-       
+        AdManager._Instance.ShowUnityRewardedvideo(() =>
+        {
+            DataCentre.AdsIncrement50000++;
+            DataCentre.Save();
+        });
     }
     private void ResetAD()
     {

@@ -139,7 +139,7 @@ public class LevelCompleteController : IMenuController
                         DataCentre.UnlockBirdEnvironment1[3] = true;
                         DataCentre.Save();
                     }
-                    LastLEvelText.GetComponent<Text>().text = "You have completed all levels of Eagle Crow! Now Start Pigeon Hunting! Click on Next to Start";
+                    LastLEvelText.GetComponent<Text>().text = "You have completed all levels of Bird Eagle! Now Start Pigeon Hunting! Click on Next to Start";
                     LastLEvelText.SetActive(true);
                 }
             }
@@ -185,8 +185,6 @@ public class LevelCompleteController : IMenuController
             {
                 if (DataCentre.CurrentLevel <= 8)
                 {
-                    // For bird 6 in every area, the message text is set on completion but the
-                    // object is then deactivated, so that message is never visible.
                     DataCentre.UnlockOwlBird_Environment01[DataCentre.CurrentLevel + 1] = true;
                     DataCentre.Save();
                    LastLEvelText.SetActive(false);
@@ -199,7 +197,7 @@ public class LevelCompleteController : IMenuController
                         DataCentre.Save();
                     }
                     LastLEvelText.GetComponent<Text>().text = "You have completed all levels of Bird Owl! Now Start Sparrow Hunting! Click on Next to Start";
-                    LastLEvelText.SetActive(false);
+                    LastLEvelText.SetActive(true);
                 }
             }
             else if (DataCentre.BirdID_Env01 == 7)
@@ -340,7 +338,7 @@ public class LevelCompleteController : IMenuController
                         DataCentre.Save();
                     }
                     LastLEvelText.GetComponent<Text>().text = "You have completed all levels of Bird Owl! Now Start Sparrow Hunting! Click on Next to Start";
-                    LastLEvelText.SetActive(false);
+                    LastLEvelText.SetActive(true);
                 }
             }
             else if (DataCentre.BirdID_Env02 == 7)
@@ -478,7 +476,7 @@ public class LevelCompleteController : IMenuController
                         DataCentre.Save();
                     }
                     LastLEvelText.GetComponent<Text>().text = "You have completed all levels of Bird Owl! Now Start Sparrow Hunting! Click on Next to Start";
-                    LastLEvelText.SetActive(false);
+                    LastLEvelText.SetActive(true);
                 }
             }
             else if (DataCentre.BirdID_Env03 == 7)

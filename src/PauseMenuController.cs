@@ -52,19 +52,19 @@ public class PauseMenuController : IMenuController
     public void Restart()
     {
         Time.timeScale = 1f;
-        // Environment IDs 1, 2 and 3 map to build indices 3, 4 and 5; any other ID reloads
+        // Environment IDs 1, 2 and 3 map to build indices 1, 2 and 3; any other ID reloads
         // nothing.
         if (DataCentre.EnvID == 1)
         {
-            Singleton<MenuManager>.Instance.LoadScene(3);
+            Singleton<MenuManager>.Instance.LoadScene(1);
         }
         else if (DataCentre.EnvID == 2)
         {
-            Singleton<MenuManager>.Instance.LoadScene(4);
+            Singleton<MenuManager>.Instance.LoadScene(2);
         }
         else if (DataCentre.EnvID == 3)
         {
-            Singleton<MenuManager>.Instance.LoadScene(5);
+            Singleton<MenuManager>.Instance.LoadScene(3);
         }
         
 
