@@ -12,11 +12,27 @@ public class DataCentreTests : GameTest
         DataCentre.Save();
 
         Host.Reset(dataPath);
-        typeof(DataCentre).TypeInitializer.Invoke(null, null);
+        Restart();
         DataCentre.Load();
 
         Assert.Equal(4321, DataCentre.Coins);
         Assert.True(DataCentre.UnlockDuckBird_Environment02[3]);
         Assert.False(DataCentre.UnlockDuckBird_Environment02[4]);
+    }
+
+    [Fact]
+    public void LoadKeepsTheValuesOfKeysThatWereNeverSaved()
+    {
+        PreviewLabs.PlayerPrefs.SetInt("Coins", 5);
+        PreviewLabs.PlayerPrefs.Flush();
+        Host.Reset(dataPath);
+        DataCentre.BirdHunted = 9;
+        DataCentre.UnlockEnvironment[1] = true;
+
+        DataCentre.Load();
+
+        Assert.Equal(5, DataCentre.Coins);
+        Assert.Equal(9, DataCentre.BirdHunted);
+        Assert.True(DataCentre.UnlockEnvironment[1]);
     }
 }
