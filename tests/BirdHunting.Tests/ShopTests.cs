@@ -177,6 +177,7 @@ public class ShopTests : GameTest
             int[] flags = i < 4 ? DataCentre.PrimaryEquiped : DataCentre.SecondaryEquiped;
             int index = i < 4 ? i : i - 4;
             Array.Fill(flags, 1);
+            flags[index] = 0;
             equip[i]();
             Array.Fill(flags, 7);
             DataCentre.Load();
