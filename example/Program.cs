@@ -46,12 +46,14 @@ public static class Program
         RunUntil("ForestEnv01");
 
         Console.WriteLine("Level " + (DataCentre.CurrentLevel + 1) + " playing, " + DataCentre.totalGameTime[DataCentre.CurrentLevel] + " s on the clock");
-        while (!freeTime.gameObject.activeSelf)
+        float waited = 0;
+        while (!freeTime.gameObject.activeSelf && waited < 120)
         {
             Host.Frame();
+            waited += Host.FrameTime;
         }
         Host.Frame();
-        Console.WriteLine("Time is up: free-time screen open, coins " + freeTime.totalcoinsText.text);
+        Console.WriteLine("After " + waited.ToString("F1") + " s the time is up: free-time screen open, coins " + freeTime.totalcoinsText.text);
         freeTime.SkipButton();
         Host.Frame();
         Console.WriteLine("Skipped: loss screen open: " + levelFail.gameObject.activeSelf + ", coins " + levelFail.TotalCoinsText.text + ", score " + levelFail.TotalScoreText.text);
