@@ -18,7 +18,7 @@ namespace UnityEngine
         public static bool QuitRequested;
         // Axis values that Input.GetAxis reads, as a device would give them.
         public static readonly Dictionary<string, float> Axes = new Dictionary<string, float>();
-        public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
+        private static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         public const float FrameTime = 1f / 60f;
 
         internal class Invocation
@@ -52,7 +52,7 @@ namespace UnityEngine
             roots.Clear();
             invokes.Clear();
             routines.Clear();
-            Scenes.Clear();
+            scenes.Clear();
             Axes.Clear();
             OpenedURLs.Clear();
             QuitRequested = false;
@@ -72,7 +72,7 @@ namespace UnityEngine
 
         public static void AddScene(string name, Action build)
         {
-            Scenes[name] = build;
+            scenes[name] = build;
         }
 
         // Runs build with Awake and OnEnable held back until it ends, as a scene load sets every
@@ -174,7 +174,7 @@ namespace UnityEngine
                 }
                 loadedLevelName = name;
                 loadedLevel = BuildList().IndexOf(name);
-                if (Scenes.TryGetValue(name, out Action build))
+                if (scenes.TryGetValue(name, out Action build))
                 {
                     Build(build);
                 }
