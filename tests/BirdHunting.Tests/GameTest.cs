@@ -61,12 +61,13 @@ public abstract class GameTest : IDisposable
         return go;
     }
 
-    protected static GameObject[] Objs(int count)
+    protected static GameObject[] Objs(int count, bool active = true)
     {
         GameObject[] objects = new GameObject[count];
         for (int i = 0; i < count; i++)
         {
             objects[i] = Obj("object" + i);
+            objects[i].SetActive(active);
         }
         return objects;
     }

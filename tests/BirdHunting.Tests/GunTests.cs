@@ -9,16 +9,8 @@ public class GunTests : GameTest
         return Build<WeaponSelection>(g =>
         {
             g.gunWindows = Objs(4);
-            g.PurchasedBullets = Objs(6);
-            g.PurchasedDamage = Objs(6);
-            foreach (GameObject pip in g.PurchasedBullets)
-            {
-                pip.SetActive(false);
-            }
-            foreach (GameObject pip in g.PurchasedDamage)
-            {
-                pip.SetActive(false);
-            }
+            g.PurchasedBullets = Objs(6, false);
+            g.PurchasedDamage = Objs(6, false);
             g.freecashPanelAds = Menu<FreeCashScript>();
         });
     }

@@ -113,8 +113,7 @@ public class SceneryTests : GameTest
             m.Day = 1;
             m.Month = 1;
             m.Year = year;
-            m.marketingICONS = Objs(2);
-            Array.ForEach(m.marketingICONS, icon => icon.SetActive(false));
+            m.marketingICONS = Objs(2, false);
         });
         MarketingScript released = promo(DateTime.Now.Year);
         MarketingScript coming = promo(DateTime.Now.Year + 1);
