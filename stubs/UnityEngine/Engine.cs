@@ -59,14 +59,24 @@ namespace UnityEngine
             get { return Host.DataPath; }
         }
 
-        // The scene loads at the end of the frame.
+        // The scene loads at the end of the frame; one missing from the build list does not load.
         public static void LoadLevel(string name)
         {
+            if (!Host.BuildList().Contains(name))
+            {
+                Debug.Log("Error: scene '" + name + "' is not in the build settings and cannot be loaded.");
+                return;
+            }
             Host.RequestLoad(name);
         }
 
         public static void LoadLevel(int index)
         {
+            if (index < 0 || index >= Host.BuildList().Count)
+            {
+                Debug.Log("Error: no scene at build index " + index + " in the build settings.");
+                return;
+            }
             Host.RequestLoad(Host.BuildList()[index]);
         }
 

@@ -125,6 +125,7 @@ public class GunTests : GameTest
         Assert.Equal(2, PlayerPrefs.GetInt("CurrentWeapon"));
         guns.Back();
         AssertLoads("LevelSelection");
+        Assert.Equal(7, Application.loadedLevel);
     }
 
     // Job 31: every weapon at every bullet level.

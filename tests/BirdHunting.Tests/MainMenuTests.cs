@@ -67,7 +67,7 @@ public class MainMenuTests : GameTest
         MainMenu().LoadLevel(3);
         Assert.Equal(2, DataCentre.CurrentLevel);
         AssertLoads("MyGameScene");
-        Assert.Equal(-1, Application.loadedLevel);
+        Assert.Equal(6, Application.loadedLevel);
     }
 
     // Job 8.

@@ -169,10 +169,12 @@ public class SceneryTests : GameTest
         pause.restart();
         Host.Frame();
         AssertLoads("Forest");
+        Assert.Equal(11, Application.loadedLevel);
         Assert.NotSame(pause, UnityEngine.Object.FindObjectOfType<PauseResume>());
         UnityEngine.Object.FindObjectOfType<PauseResume>().mainMenu();
         Host.Frame();
         AssertLoads("Menu");
+        Assert.Equal(8, Application.loadedLevel);
     }
 
     // Job 41: levels 6 and 12 end the day and night groups.
@@ -186,8 +188,8 @@ public class SceneryTests : GameTest
         Host.Frame();
         Assert.False(next.activeSelf);
 
-        string[] scenes = { "DayLevelSelection", "NightLevelSelection", "Menu", "Forest2" };
-        PlayerPrefs.SetString("Restart", "Forest2");
+        string[] scenes = { "DayLevelSelection", "NightLevelSelection", "Menu", "Forest" };
+        PlayerPrefs.SetString("Restart", "Forest");
         for (int i = 0; i < 4; i++)
         {
             PlayerPrefs.SetInt("Level", i == 0 ? 3 : 9);
@@ -196,6 +198,7 @@ public class SceneryTests : GameTest
             buttons[i]();
             Host.Frame();
             AssertLoads(scenes[i]);
+            Assert.Equal(new[] { 9, 10, 8, 11 }[i], Application.loadedLevel);
         }
     }
 
@@ -223,9 +226,11 @@ public class SceneryTests : GameTest
         }
         Host.Frame();
         AssertLoads("Forest");
+        Assert.Equal(11, Application.loadedLevel);
         Build<NightLevelSelection>().Back();
         Host.Frame();
         AssertLoads("EnvoirnmentSelection");
+        Assert.Equal(12, Application.loadedLevel);
     }
 
     // Job 43: a destroyed copy is replaced by the next call and handed out by the one after.
