@@ -85,9 +85,9 @@ public class AttackScript : MonoBehaviour
 
 
             // The target height is matched to the animal's so it only turns and moves on level
-            // ground.
+            // ground. Standing on its target, the animal keeps its heading.
             targetPosition.y = transform.position.y;
-            Quaternion rot = Quaternion.LookRotation((targetPosition - transform.position).normalized);
+            Quaternion rot = targetPosition == transform.position ? transform.rotation : Quaternion.LookRotation((targetPosition - transform.position).normalized);
             transform.rotation = Quaternion.Lerp(transform.rotation, rot, Time.deltaTime * 2);
             transform.position = Vector3.MoveTowards(transform.position, targetPosition, Time.deltaTime * AnimalSpeed);
         }

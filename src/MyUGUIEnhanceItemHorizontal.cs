@@ -43,12 +43,6 @@ public class MyUGUIEnhanceItemHorizontal : EnhanceItemHorizontal
     public bool isBird06_Env03;
     public bool isBird07_Env03;
 
-    private void Start()
-    {
-        // Keeps this item alive across scene loads instead of being destroyed with the scene.
-        DontDestroyOnLoad(gameObject);
-    }
-
     protected override void OnStart()
     {
 

@@ -235,6 +235,8 @@ public class WeaponSelectionController : IMenuController {
 				{
 					_lock.SetActive(true);
 					playButton.SetActive(false);
+					priceLabel.SetActive(true);
+					priceLabel.GetComponent<UnityEngine.UI.Text>().text = DataCentre.SecondaryWeaponPrice[0].ToString();
 					buySecondaryButtons[0].SetActive(true);
 					buySecondaryButtons[1].SetActive(false);
 					WeaponPriceObject.SetActive(true);
@@ -246,6 +248,8 @@ public class WeaponSelectionController : IMenuController {
 				if(DataCentre.UnlockedSecondaryWeapon[1] == 1)
 				{
 					_lock.SetActive(false);
+					buySecondaryButtons[0].SetActive(false);
+					buySecondaryButtons[1].SetActive(false);
 					playButton.SetActive(true);
 					priceLabel.SetActive(false);
 

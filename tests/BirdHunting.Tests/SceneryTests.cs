@@ -58,6 +58,10 @@ public class SceneryTests : GameTest
         Host.Run(3.05f);
         Assert.Equal(3, animal.AnimalSpeed);
         Assert.Equal(think - 183, animal.timethink);
+        animal.targetPosition = animal.transform.position;
+        animal.transform.rotation = Quaternion.Euler(0, 90, 0);
+        Host.Frame();
+        Assert.InRange(animal.transform.forward.z, -1e-4f, 1e-4f);
     }
 
     // Job 36.

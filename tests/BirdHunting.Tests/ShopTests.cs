@@ -94,8 +94,12 @@ public class ShopTests : GameTest
         DataCentre.UnlockedSecondaryWeapon[0] = 0;
         shop.Pistol();
         Host.Frame();
-        Assert.True(shop._lock.activeSelf && shop.buySecondaryButtons[0].activeSelf);
+        Assert.True(shop._lock.activeSelf && shop.buySecondaryButtons[0].activeSelf && shop.priceLabel.activeSelf);
         Assert.False(shop.playButton.activeSelf);
+        Assert.Equal("0", Price(shop));
+        shop.Shotgun();
+        Host.Frame();
+        Assert.False(shop.buySecondaryButtons[0].activeSelf || shop.buySecondaryButtons[1].activeSelf);
     }
 
     // Job 24, with what is bought still there after a restart.
