@@ -34,7 +34,7 @@ public class FreeTimeController : IMenuController
 		Time.timeScale = 0f;
 		gameObject.SetActive(false);
 		SwitchNextMenu(levelfailController);
-		GameObject.FindObjectOfType<GameMaster>().GetComponent<GameMaster>().currentGameTime=0f;
+		GameObject.FindObjectOfType<GameMaster>().currentGameTime=0f;
 		SwitchPreviousMenu();
 
 	}

@@ -22,7 +22,7 @@ public class HUDMenuController : IMenuController
     private void OnEnable()
     {
         Time.timeScale = 1;
-        Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
     }
     private void OnDisable()

@@ -14,7 +14,7 @@ public class ListBank : MonoBehaviour {
     public string getListContent(int index)
     {
         // Index must be 0 to 4, or this throws.
-        return contents[index].ToString();
+        return contents[index];
 
     }
 

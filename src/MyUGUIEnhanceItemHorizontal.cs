@@ -50,7 +50,7 @@ public class MyUGUIEnhanceItemHorizontal : EnhanceItemHorizontal
         // throws.
         this.rawImage = GetComponent<RawImage>();
         this.uButton = GetComponent<Button>();
-        this.uButton.onClick.AddListener(new UnityEngine.Events.UnityAction(this.OnClickUGUIButton));
+        this.uButton.onClick.AddListener(this.OnClickUGUIButton);
     }
 
     private void OnClickUGUIButton()

@@ -68,7 +68,7 @@ private void OnEnable()
     {
         // Load runs before anything reads DataCentre.Coins.
         DataCentre.Load();
-Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 gunWindowInt = PlayerPrefs.GetInt("GunWindowInt");
 

@@ -54,7 +54,7 @@ public class WeaponSelectionController : IMenuController {
 		SelectionState = 2;
 		SecondarySelection ();
 		totalCoins.GetComponent<UnityEngine.UI.Text>().text = DataCentre.Coins.ToString();
-		totalGrenadeText.GetComponent<UnityEngine.UI.Text>().text = DataCentre.totalGrenades.ToString ();
+		totalGrenadeText.text = DataCentre.totalGrenades.ToString ();
 		
 	}
 	// Update is called once per frame
@@ -67,7 +67,7 @@ public class WeaponSelectionController : IMenuController {
 		//Coins updating
 		totalCoins.GetComponent<UnityEngine.UI.Text>().text = DataCentre.Coins.ToString();
 		//grenade count updating
-		totalGrenadeText.GetComponent<UnityEngine.UI.Text>().text = DataCentre.totalGrenades.ToString ();
+		totalGrenadeText.text = DataCentre.totalGrenades.ToString ();
 
 	}
 
