@@ -62,11 +62,11 @@ public class GameOverScript : MonoBehaviour
 		yield return new WaitForSeconds(0f);
 		Application.LoadLevel (levelName);
 	}
-	IEnumerator Load1(int levelName)
+	IEnumerator Load(int levelIndex)
 	{
 		Handheld.SetActivityIndicatorStyle (AndroidActivityIndicatorStyle.InversedSmall);
 		Handheld.StartActivityIndicator ();
 		yield return new WaitForSeconds(0f);
-		Application.LoadLevel (levelName);
+		Application.LoadLevel (levelIndex);
 	}
 }
