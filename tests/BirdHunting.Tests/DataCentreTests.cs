@@ -3,7 +3,7 @@ using Xunit;
 
 public class DataCentreTests : GameTest
 {
-    // Job 3: what Save writes, a fresh store reads back from the file.
+    // What Save writes, a fresh store reads back from the file.
     [Fact]
     public void SavedProgressComesBackAfterARestart()
     {

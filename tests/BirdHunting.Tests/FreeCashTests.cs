@@ -5,7 +5,7 @@ using Xunit;
 
 public class FreeCashTests : GameTest
 {
-    // Job 32: 3, 5, 10 and 20 watched videos pay 2000, 5000, 15000 and 50000.
+    // 3, 5, 10 and 20 watched videos pay 2000, 5000, 15000 and 50000.
     [Fact]
     public void WatchedVideosPayOnceTheirCountIsReached()
     {
@@ -57,7 +57,6 @@ public class FreeCashTests : GameTest
         Assert.Equal(5000, DataCentre.Coins);
     }
 
-    // Job 33.
     [Fact]
     public void FreeCashPanelShowsTotalsAndClosesItsPopup()
     {

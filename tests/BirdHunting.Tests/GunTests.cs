@@ -20,7 +20,6 @@ public class GunTests : GameTest
         return Array.FindAll(pips, p => p.activeSelf).Length;
     }
 
-    // Job 27.
     [Fact]
     public void GunScreenShowsTheSavedLevelsOneGunAtATimeAndWrapsAround()
     {
@@ -56,7 +55,6 @@ public class GunTests : GameTest
         Assert.Equal(0, guns.gunWindowInt);
     }
 
-    // Job 28.
     [Fact]
     public void GunsArePaidAtTheirPricesOrLeadToTheFreeCashPanel()
     {
@@ -76,7 +74,7 @@ public class GunTests : GameTest
         Assert.True(guns.freecashPanelAds.gameObject.activeSelf);
     }
 
-    // Job 29: every upgrade button once.
+    // Every upgrade button once.
     [Fact]
     public void EachUpgradeRaisesItsLevelForFourHundredNinetyCoins()
     {
@@ -114,7 +112,6 @@ public class GunTests : GameTest
         Assert.Equal(490, DataCentre.Coins);
     }
 
-    // Job 30.
     [Fact]
     public void PlayStoresTheShownGunAndBackLoadsTheLevelSelection()
     {
@@ -128,7 +125,7 @@ public class GunTests : GameTest
         Assert.Equal(7, Application.loadedLevel);
     }
 
-    // Job 31: every weapon at every bullet level.
+    // Every weapon at every bullet level.
     [Fact]
     public void StartingAmmoIsTheEquippedWeaponsRoundsForItsBulletLevel()
     {

@@ -11,7 +11,7 @@ public class LevelEndTests : GameTest
         win.gameObject.SetActive(false);
     }
 
-    // Job 13: level 4 of the first bird pays 250 + 70.
+    // Level 4 of the first bird pays 250 + 70.
     [Fact]
     public void WinningShowsAnAdPaysTheRewardUnlocksTheNextLevelAndSaves()
     {
@@ -105,7 +105,7 @@ public class LevelEndTests : GameTest
         Assert.Equal(1330, DataCentre.Coins);
     }
 
-    // Job 14, every area and bird: a level below 9 leads to the levels, level 9 to the birds, and
+    // Every area and bird: a level below 9 leads to the levels, level 9 to the birds, and
     // level 9 of bird 7 to the areas.
     [Fact]
     public void NextOpensTheMenuThatFollowsTheLevelWonAndLoadsTheMainMenu()
@@ -137,7 +137,7 @@ public class LevelEndTests : GameTest
         AssertLoads("MainMenu");
     }
 
-    // Job 15 and the loss screen's twins: each area replays its own gameplay scene.
+    // Win and loss screens: each area replays its own gameplay scene.
     [Fact]
     public void ReplayLoadsTheAreasGameplaySceneAndHomeTheMainMenu()
     {
@@ -153,7 +153,6 @@ public class LevelEndTests : GameTest
         AssertLoads("MainMenu");
     }
 
-    // Job 16.
     [Fact]
     public void LossScreenShowsAnAdAndTotalsAndReplaysOrGoesHome()
     {

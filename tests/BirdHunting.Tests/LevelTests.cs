@@ -17,7 +17,6 @@ public class LevelTests : GameTest
         });
     }
 
-    // Job 17.
     [Fact]
     public void LevelEventsSwitchTheHudToTheirScreens()
     {
@@ -42,7 +41,6 @@ public class LevelTests : GameTest
         Assert.True(hud.FreeTimeWatchAd.gameObject.activeSelf);
     }
 
-    // Job 18.
     [Fact]
     public void HudButtonsSetTheInputFlagsAndPauseTheLookControls()
     {
@@ -101,7 +99,6 @@ public class LevelTests : GameTest
         public override void OnFreeTimeWatchVideo() { heard.Add("FreeTime"); }
     }
 
-    // Job 19.
     [Fact]
     public void GameManagerTellsEveryActiveControllerAndNoInactiveOne()
     {
@@ -125,7 +122,6 @@ public class LevelTests : GameTest
         Assert.Empty(closed.heard);
     }
 
-    // Job 20.
     [Fact]
     public void PauseMenuFreezesTimeShowsTotalsAndResumesRestartsOrGoesHome()
     {
@@ -152,7 +148,7 @@ public class LevelTests : GameTest
         Assert.Equal(1f, Time.timeScale);
     }
 
-    // Job 21: level 2 has 80 seconds.
+    // Level 2 has 80 seconds.
     [Fact]
     public void LevelClockCountsDownAndOpensTheFreeTimeScreen()
     {
@@ -168,7 +164,6 @@ public class LevelTests : GameTest
         Assert.Equal(0f, clock.currentGameTime);
     }
 
-    // Job 22.
     [Fact]
     public void FreeTimeFreezesTimeAndSkipsToTheLossScreenOrShowsAVideo()
     {

@@ -8,7 +8,7 @@ public class MainMenuTests : GameTest
         return Build<MainMenuController>(m => m.Environments = Carousel(3, item => item.isEnvironment = true));
     }
 
-    // Job 4: two areas unlocked centre the second.
+    // Two areas unlocked centre the second.
     [Fact]
     public void OpeningRunsTimeLoadsProgressCentresTheLastUnlockedAreaAndShowsTotals()
     {
@@ -30,7 +30,6 @@ public class MainMenuTests : GameTest
         Assert.False(Lit(menu.Environments.items[0]));
     }
 
-    // Job 5.
     [Fact]
     public void ExitPromptOpensClosesAndQuits()
     {
@@ -45,7 +44,6 @@ public class MainMenuTests : GameTest
         Assert.True(Host.QuitRequested);
     }
 
-    // Job 6.
     [Fact]
     public void AreaButtonsSetTheAreaAndReenableTheBackButton()
     {
@@ -60,7 +58,6 @@ public class MainMenuTests : GameTest
         }
     }
 
-    // Job 7.
     [Fact]
     public void LevelButtonStoresTheLevelFromZeroAndLoadsTheGameScene()
     {
@@ -70,7 +67,6 @@ public class MainMenuTests : GameTest
         Assert.Equal(6, Application.loadedLevel);
     }
 
-    // Job 8.
     [Fact]
     public void StoreLinksOpenTheirPages()
     {

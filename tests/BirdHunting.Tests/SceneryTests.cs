@@ -4,7 +4,7 @@ using Xunit;
 
 public class SceneryTests : GameTest
 {
-    // Job 34: facing the Pos object it flies at 1.8 + 1, facing away at 1.8 - 1.
+    // Facing the Pos object it flies at 1.8 + 1, facing away at 1.8 - 1.
     [Fact]
     public void BirdFliesTowardThePosFasterFacingItAndFallsWhenDead()
     {
@@ -36,7 +36,6 @@ public class SceneryTests : GameTest
         Assert.False(bird);
     }
 
-    // Job 35.
     [Fact]
     public void AnimalWandersToTargetsNearThePlayerTurningFirst()
     {
@@ -64,7 +63,6 @@ public class SceneryTests : GameTest
         Assert.InRange(animal.transform.forward.z, -1e-4f, 1e-4f);
     }
 
-    // Job 36.
     [Fact]
     public void MenuFoxKeepsItsClipPlayingAndTheCameraTurnsSevenDegreesASecond()
     {
@@ -79,7 +77,7 @@ public class SceneryTests : GameTest
         Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
     }
 
-    // Job 37: the main menu is build index 4.
+    // The main menu is build index 4.
     [Fact]
     public void CanvasShowsTheMainMenuOnceAndUsesTheCameraOnlyInTheMainMenuScene()
     {
@@ -108,7 +106,6 @@ public class SceneryTests : GameTest
         Assert.Same(Camera.main, settings.GetComponent<Canvas>().worldCamera);
     }
 
-    // Job 38.
     [Fact]
     public void PromoIconsShowFromTheReleaseDateOn()
     {
@@ -126,7 +123,6 @@ public class SceneryTests : GameTest
         Assert.False(Array.Exists(coming.marketingICONS, icon => icon.activeSelf));
     }
 
-    // Job 39.
     [Fact]
     public void SoundAndMusicButtonsStoreTheirSettingAndExitAsksFirst()
     {
@@ -150,7 +146,6 @@ public class SceneryTests : GameTest
         Assert.True(Host.QuitRequested);
     }
 
-    // Job 40.
     [Fact]
     public void InLevelPauseFollowsItsFlagMutesMusicAndLoadsScenes()
     {
@@ -181,7 +176,7 @@ public class SceneryTests : GameTest
         Assert.Equal(8, Application.loadedLevel);
     }
 
-    // Job 41: levels 6 and 12 end the day and night groups.
+    // Levels 6 and 12 end the day and night groups.
     [Fact]
     public void GameOverHidesNextAfterTheLastLevelOfAGroupAndLoadsTheNextScreens()
     {
@@ -206,7 +201,7 @@ public class SceneryTests : GameTest
         }
     }
 
-    // Job 42: each animal's saved night flags uncover the level after each one finished.
+    // Each animal's saved night flags uncover the level after each one finished.
     [Fact]
     public void NightLevelCoversFollowTheSavedFlagsAndLevelsLoadTheForest()
     {
@@ -237,7 +232,7 @@ public class SceneryTests : GameTest
         Assert.Equal(12, Application.loadedLevel);
     }
 
-    // Job 43: a destroyed copy is replaced by the next call and handed out by the one after.
+    // A destroyed copy is replaced by the next call and handed out by the one after.
     [Fact]
     public void PoolHandsOutFreeCopiesUntilAllAreInUse()
     {
@@ -257,7 +252,6 @@ public class SceneryTests : GameTest
         Assert.True(refill && refill.activeSelf);
     }
 
-    // Job 44.
     [Fact]
     public void ListBankServesItsContents()
     {
@@ -267,7 +261,6 @@ public class SceneryTests : GameTest
         Assert.Equal(5, bank.getListLength());
     }
 
-    // Job 45.
     [Fact]
     public void PlayButtonOpensTwoPanelsAndClosesTwo()
     {
@@ -281,7 +274,6 @@ public class SceneryTests : GameTest
         Assert.False(play.panel_close.activeSelf || play.panel2_close.activeSelf);
     }
 
-    // Job 46.
     [Fact]
     public void StartTweenTogglesAtTheEndOfTheFirstFrame()
     {

@@ -4,7 +4,6 @@ using Xunit;
 
 public class SelectionTests : GameTest
 {
-    // Job 9.
     [Fact]
     public void CarouselShowsTheCentredItemsLockAndCentresAClickedItem()
     {
@@ -65,7 +64,6 @@ public class SelectionTests : GameTest
         typeof(MyUGUIEnhanceItemHorizontal).GetField("isBird0" + bird + "_Env0" + env).SetValue(item, true);
     }
 
-    // Job 10.
     [Fact]
     public void ChoosingABirdStoresItForTheAreaAndOpensTheLevels()
     {
@@ -79,7 +77,6 @@ public class SelectionTests : GameTest
         Assert.False(birds.gameObject.activeSelf);
     }
 
-    // Job 11.
     [Fact]
     public void LevelMenuOpensTheAreaPanelCentredOnTheLastUnlockedLevel()
     {
@@ -130,7 +127,6 @@ public class SelectionTests : GameTest
         }
     }
 
-    // Job 12.
     [Fact]
     public void ChoosingALevelLoadsTheAreasSceneAndSaves()
     {

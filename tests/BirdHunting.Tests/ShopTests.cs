@@ -20,7 +20,6 @@ public class ShopTests : GameTest
         return shop.priceLabel.GetComponent<Text>().text;
     }
 
-    // Job 23.
     [Fact]
     public void ShopOpensOnThePistolAndTabsSwitchPanelsAndButtons()
     {
@@ -102,7 +101,7 @@ public class ShopTests : GameTest
         Assert.False(shop.buySecondaryButtons[0].activeSelf || shop.buySecondaryButtons[1].activeSelf);
     }
 
-    // Job 24, with what is bought still there after a restart.
+    // What is bought is still there after a restart.
     [Fact]
     public void BuyingAsksFirstThenPaysUnlocksAndSaves()
     {
@@ -169,7 +168,7 @@ public class ShopTests : GameTest
         Assert.Equal(0, DataCentre.UnlockPrimaryWeapon[0] + DataCentre.UnlockedSecondaryWeapon[1] + DataCentre.totalGrenades);
     }
 
-    // Job 25: each weapon, flags saved as set.
+    // Each weapon, flags saved as set.
     [Fact]
     public void EquippingFlagsOneWeaponOfItsKindAndSaves()
     {
@@ -194,7 +193,7 @@ public class ShopTests : GameTest
         }
     }
 
-    // Job 26: the tab number is what is stored.
+    // The tab number is what is stored.
     [Fact]
     public void PlayStoresTheOpenTab()
     {

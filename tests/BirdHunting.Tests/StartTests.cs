@@ -3,7 +3,7 @@ using Xunit;
 
 public class StartTests : GameTest
 {
-    // Job 1; the wait is in real time, so a frozen time scale does not hold it.
+    // The wait is in real time, so a frozen time scale does not hold it.
     [Fact]
     public void LogoLoadsProgressKeepsTheScreenAwakeAndOpensTheSplashAfterOnePointTwoSeconds()
     {
@@ -22,7 +22,6 @@ public class StartTests : GameTest
         Assert.Equal(5, Application.loadedLevel);
     }
 
-    // Job 2.
     [Fact]
     public void SplashLoadsTheMainMenuAtOnce()
     {
